@@ -118,5 +118,22 @@ namespace SIPVoipSDK
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x17)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetRecordDeviceLine([In] int lineId);
+        /// <summary>
+        /// Registration settings: RegDomain is the SIP server ("host" or "host:port"), RegUser the
+        /// extension, RegDisplName the name shown to the called party; RegExpire and
+        /// KeepAliveInterval are in seconds.
+        /// </summary>
+        [DispId(0x190)]
+        string RegDomain { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(0x191)]
+        string RegUser { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(0x192)]
+        string RegPass { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(0x193)]
+        string RegDisplName { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(0x194)]
+        int RegExpire { get; [param: In] set; }
+        [DispId(0x195)]
+        int KeepAliveInterval { get; [param: In] set; }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using cybevex.Class;
 
@@ -18,7 +19,7 @@ namespace cybevex
         /// <summary>
         /// Settings are stored per Windows user, in that user's profile folder.
         /// </summary>
-        private string cfgFileName = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + "\\CybeVex.ini";
+        private string cfgFileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "CybeVex.ini");
         public SIPVoipSDK.CConfig phoneCfg;
         /// <summary>
         /// Mirrors the SDK's current line; updated only by the line-switched callback.
@@ -51,14 +52,12 @@ namespace cybevex
         {
             // The SDK is created through COM by class id, so its component must be registered on
             // the machine.
-            Type phoneType = Type.GetTypeFromCLSID(new Guid("9BCEE7C8-3FE1-49FA-94D5-FC92DB4301F1"));
-            phone = (SIPVoipSDK.CRalvotraPhone)Activator.CreateInstance(phoneType);
+            phone = new SIPVoipSDK.CRalvotraPhone();
         }
 
         public Phone(string server, string user, string pass)
         {
-            Type phoneType = Type.GetTypeFromCLSID(new Guid("9BCEE7C8-3FE1-49FA-94D5-FC92DB4301F1"));
-            phone = (SIPVoipSDK.CRalvotraPhone)Activator.CreateInstance(phoneType);
+            phone = new SIPVoipSDK.CRalvotraPhone();
             this.server = server;
             this.user = user;
             this.pass = pass;
@@ -66,12 +65,46 @@ namespace cybevex
 
         public Phone(string server, string user, string pass, string nome)
         {
-            Type phoneType = Type.GetTypeFromCLSID(new Guid("9BCEE7C8-3FE1-49FA-94D5-FC92DB4301F1"));
-            phone = (SIPVoipSDK.CRalvotraPhone)Activator.CreateInstance(phoneType);
+            phone = new SIPVoipSDK.CRalvotraPhone();
             this.server = server;
             this.user = user;
             this.pass = pass;
             this.nome = nome;
+        }
+
+        /// <summary>
+        /// Called once by the window after constructing: loads the settings saved in cfgFileName,
+        /// lets the constructor's arguments override them, subscribes the SDK's events and
+        /// registers.
+        /// </summary>
+        public void iniciar()
+        {
+            ligacoes = new List<Ligacao>();
+            phoneCfg = phone.Config;
+            if (File.Exists(cfgFileName))
+                phoneCfg.Load(cfgFileName);
+            phoneCfg.RegExpire = regexpire;
+            phoneCfg.KeepAliveInterval = keepalive;
+            if (server != null)
+            {
+                phoneCfg.RegDomain = server;
+                phoneCfg.RegUser = user;
+                phoneCfg.RegPass = pass;
+            }
+            if (nome != null)
+                phoneCfg.RegDisplName = nome;
+            user = phoneCfg.RegUser;
+
+            phone.OnRegistered += Phone_OnRegistered;
+            phone.OnUnRegistered += Phone_OnUnRegistered;
+            phone.OnIncomingCall += Phone_OnIncomingCall;
+            phone.OnEstablishedCall += Phone_OnEstablishedCall;
+            phone.OnEstablishedConnection += Phone_OnEstablishedConnection;
+            phone.OnClearedCall += Phone_OnClearedCall;
+            phone.OnHoldCall += Phone_OnHoldCall;
+            phone.OnLineSwiched += Phone_OnLineSwiched;
+            phone.ApplyConfig();
+            phone.Initialize();
         }
 
         void Phone_OnEstablishedConnection(string AddrFrom, string AddrTo, int ConnectionId, int LineId)
@@ -377,6 +410,7 @@ namespace cybevex
         {
             // Settings are written to the per-user file before being applied to the running phone.
             phoneCfg.Store(cfgFileName);
+            user = phoneCfg.RegUser;
             phone.ApplyConfig();
         }
     }

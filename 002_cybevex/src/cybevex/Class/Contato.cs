@@ -30,7 +30,7 @@ namespace cybevex.Class
         /// </summary>
         private static SQLiteConnection DbConnection()
         {
-            sqliteConnection = new SQLiteConnection("Data Source=" + System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + @"\BancoDeDados.sqlite; Version=3;");
+            sqliteConnection = new SQLiteConnection("Data Source=" + Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), "BancoDeDados.sqlite") + "; Version=3;");
             sqliteConnection.Open();
             return sqliteConnection;
         }
@@ -44,8 +44,8 @@ namespace cybevex.Class
         {
             try
             {
-                if (!File.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + @"\BancoDeDados.sqlite"))
-                    SQLiteConnection.CreateFile(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + @"\BancoDeDados.sqlite");
+                if (!File.Exists(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), "BancoDeDados.sqlite")))
+                    SQLiteConnection.CreateFile(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), "BancoDeDados.sqlite"));
                 else
                     throw new Exception("Banco já existe, não é necessário criar.");
             }
