@@ -77,6 +77,9 @@ namespace SIPVoipSDK
             lock (trava)
             {
                 int linha = linhaAtual;
+                // With every line taken the current one is still busy: the call is not started.
+                if (linhas[linha] != null)
+                    return;
                 if (servidor == null)
                 {
                     Disparar(() => OnClearedCall?.Invoke("Service Unavailable", 503, linha));
@@ -122,7 +125,7 @@ namespace SIPVoipSDK
                     SipMessage cancel = SipMessage.Request("CANCEL", c.Uri);
                     foreach (string h in new[] { "Via", "From", "To", "Call-ID" })
                         cancel.Set(h, c.Invite.Header(h));
-                    cancel.Set("CSeq", c.Invite.Header("CSeq").Split(' ')[0] + " CANCEL");
+                    cancel.Set("CSeq", c.Invite.CSeqNumber + " CANCEL");
                     Enviar(cancel, servidor);
                 }
                 else
@@ -320,18 +323,17 @@ namespace SIPVoipSDK
 
         private void Respondida(SipMessage m)
         {
-            int cseq = int.Parse(m.Header("CSeq").Split(' ')[0]);
             if (m.Header("Call-ID") == registroCallId)
             {
                 if (m.Code >= 200)
-                    FimRegistro(cseq, m.Code == 200 ? "Registration success" : "Registration failed: " + m.Code + " " + m.Reason);
+                    FimRegistro(m.CSeqNumber, m.Code == 200 ? "Registration success" : "Registration failed: " + m.Code + " " + m.Reason);
                 return;
             }
             int linha = LinhaDa(m.Header("Call-ID"));
             Chamada c = linhas[linha];
             if (c == null || m.Code < 200 || m.CSeqMethod != "INVITE")
                 return;
-            Enviar(Requisicao("ACK", c.Uri, c.CallId, cseq, c.Local, m.Header("To")), servidor);
+            Enviar(Requisicao("ACK", c.Uri, c.CallId, m.CSeqNumber, c.Local, m.Header("To")), servidor);
             if (c.Atendida)
                 return;
             if (m.Code >= 300)

@@ -106,14 +106,15 @@ namespace SIPVoipSDK
                 headers.Add(new KeyValuePair<string, string>(name, value));
         }
 
-        /// <summary>The method that the CSeq header names, for responses as well as requests.</summary>
+        /// <summary>The number and the method that the CSeq header names, in responses as in requests.</summary>
+        public int CSeqNumber
+        {
+            get { return int.Parse(Header("CSeq").Split(' ')[0]); }
+        }
+
         public string CSeqMethod
         {
-            get
-            {
-                string cseq = Header("CSeq") ?? "";
-                return cseq.Substring(cseq.IndexOf(' ') + 1);
-            }
+            get { return Header("CSeq").Split(' ')[1]; }
         }
 
         /// <summary>The URI inside a header such as From, To or Contact, without the angle brackets.</summary>
