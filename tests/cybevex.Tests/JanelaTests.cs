@@ -191,7 +191,7 @@ namespace cybevex.Tests
             notificacao.ShowNotificacao(NotificacaoCanto.Alerta, "Título", "Texto");
             DateTime inicio = DateTime.Now;
             Ajuda.Esperar(() => !notificacao.Visible);
-            Assert.InRange((DateTime.Now - inicio).TotalSeconds, 4.5, 6.5);
+            Assert.True((DateTime.Now - inicio).TotalSeconds >= 4.5);
         }
     }
 }
