@@ -1,6 +1,9 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
+using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -22,6 +25,26 @@ namespace cybevex.Tests
         private static string Unico()
         {
             return Guid.NewGuid().ToString("N").Substring(0, 10);
+        }
+
+        /// <summary>Runs SQL on the database through a connection of the test's own.</summary>
+        private static void Executar(string sql)
+        {
+            using (SQLiteConnection banco = new SQLiteConnection("Data Source=" + Path.Combine(Ajuda.Perfil, "BancoDeDados.sqlite")))
+            using (SQLiteCommand comando = new SQLiteCommand(sql, banco))
+            {
+                banco.Open();
+                comando.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>How many open files of this process are the database, as Linux lists them.</summary>
+        private static int Abertos()
+        {
+            Process find = Process.Start(new ProcessStartInfo("find", "/proc/" + Process.GetCurrentProcess().Id + "/fd -lname *BancoDeDados.sqlite") { RedirectStandardOutput = true, UseShellExecute = false });
+            string saida = find.StandardOutput.ReadToEnd();
+            find.WaitForExit();
+            return saida.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
         }
 
         [Fact]
@@ -74,6 +97,12 @@ namespace cybevex.Tests
                 Assert.True(edicao.Visible);
                 Ajuda.Controle<TextBox>(edicao, "tfNumero").Text = numero;
                 Ajuda.Controle<TextBox>(edicao, "tfNome").Text = "Novo";
+                // A save that the storage refuses is told and keeps the dialog open.
+                Executar("CREATE TRIGGER recusa BEFORE UPDATE ON Contatos BEGIN SELECT RAISE(ABORT, 'recusado'); END");
+                Ajuda.AoAbrir<Form>(aviso => aviso.DialogResult = DialogResult.OK, "MessageBoxForm");
+                Ajuda.Clicar(edicao, "btSalvar");
+                Executar("DROP TRIGGER recusa");
+                Assert.True(edicao.Visible);
                 Ajuda.Clicar(edicao, "btSalvar");
             });
             Ajuda.Disparar(grade, "OnCellContentClick", new DataGridViewCellEventArgs(grade.Columns["edit"].Index, 0));
@@ -123,6 +152,15 @@ namespace cybevex.Tests
             Assert.Null(semSip.nome);
             Assert.Equal("2002", semSip.numero);
 
+            Ligacao textoAntes = new Ligacao();
+            textoAntes.formatAddrFrom("Ramal \"Suporte: TI\" <sip:1003@pbx>");
+            Assert.Equal("Suporte: TI", textoAntes.nome);
+            Assert.Equal("1003", textoAntes.numero);
+            Ligacao umaAspa = new Ligacao();
+            umaAspa.formatAddrFrom("\"Ana <sip:1004@pbx>");
+            Assert.Null(umaAspa.nome);
+            Assert.Equal("1004", umaAspa.numero);
+
             ligacao.dataAtendimento = ligacao.dataIni.AddSeconds(7);
             ligacao.dataFim = ligacao.dataAtendimento.AddSeconds(3725);
             Assert.Equal("00:00:07", ligacao.getEspera());
@@ -144,6 +182,8 @@ namespace cybevex.Tests
 
             BancoDeDados.DeleteContato(id);
             Assert.Equal(0, BancoDeDados.GetContato(id).Rows.Count);
+            // Every call uses the same connection.
+            Assert.Equal(1, Abertos());
         }
 
         [Fact]

@@ -59,7 +59,11 @@ namespace cybevex
             }
             catch (Exception ex)
             {
+                // A failed save keeps the dialog open with no DialogResult set, as an empty
+                // number does, and says why.
                 Console.WriteLine("Erro ao atualizar contato, ERRO: {0}", ex.Message);
+                MessageBox.Show("Erro ao salvar contato: " + ex.Message);
+                return;
             }
             // OK makes the list window reload its grid.
             this.DialogResult = DialogResult.OK;

@@ -162,6 +162,7 @@ namespace cybevex
                         Console.WriteLine("Retornou ok do Dialog");
                         LoadDados();
                     }
+                    contatoEdit.Dispose();
                 }
                 
                 if (e.ColumnIndex == contatosDataGridView.Columns["delete"].Index)
@@ -217,6 +218,7 @@ namespace cybevex
                 Console.WriteLine("Retornou ok do Dialog");
                 LoadDados();
             }
+            contatoEdit.Dispose();
         }
     }
 }

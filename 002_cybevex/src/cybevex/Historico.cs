@@ -165,6 +165,7 @@ namespace cybevex {
                 this.Historico_Load(this, new EventArgs());
             } catch (Exception err) {
                 Console.WriteLine("Falha ao add ligacao, ERRO: {0}", err.Message);
+                MessageBox.Show("Falha ao gravar a ligação no histórico: " + err.Message);
             }
         }
 

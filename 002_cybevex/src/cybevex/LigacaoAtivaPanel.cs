@@ -98,15 +98,18 @@ namespace cybevex {
             if (phone.getTotalLigacoes() > 1) {
                 TransferConsulta tc = new TransferConsulta(phone, ligacao.lineid);
                 tc.ShowDialog(this);
+                tc.Dispose();
             } else {
                 TransferForm tc = new TransferForm(phone, ligacao.lineid);
                 tc.ShowDialog(this);
+                tc.Dispose();
             }
         }
 
         private void btTeclado_Click(object sender, EventArgs e) {
             TecladoForm tc = new TecladoForm(phone);
             tc.ShowDialog(this);
+            tc.Dispose();
         }
 
         private void btConf_Click(object sender, EventArgs e) {

@@ -17,7 +17,7 @@ namespace cybevex.Class
     }
 
     /// <summary>
-    /// Every call opens a new connection to BancoDeDados.sqlite in the user profile folder, so each
+    /// Every call uses one connection to BancoDeDados.sqlite in the user profile folder, so each
     /// Windows user gets a separate contact list and call history.
     /// </summary>
     public static class BancoDeDados
@@ -25,11 +25,13 @@ namespace cybevex.Class
         private static SQLiteConnection sqliteConnection;
 
         /// <summary>
-        /// Each call replaces the shared field with a newly opened connection, so the field only
-        /// ever refers to the most recent one.
+        /// The first call opens the connection that the shared field keeps; every later call
+        /// returns that one, so a single connection stays open while the program runs.
         /// </summary>
         private static SQLiteConnection DbConnection()
         {
+            if (sqliteConnection != null)
+                return sqliteConnection;
             sqliteConnection = new SQLiteConnection("Data Source=" + Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), "BancoDeDados.sqlite") + "; Version=3;");
             sqliteConnection.Open();
             return sqliteConnection;
@@ -95,8 +97,8 @@ namespace cybevex.Class
                 {
                     command.CommandText = "SELECT * FROM Contatos";
 
-                    // The adapter is built from the SQL text and opens its own second connection,
-                    // so the command above only supplies the text.
+                    // The adapter is built from the SQL text and the shared connection, so the
+                    // command above only supplies the text.
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command.CommandText, DbConnection());
                     adapter.Fill(result);
                     return result;

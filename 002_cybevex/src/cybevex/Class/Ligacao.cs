@@ -38,24 +38,23 @@ namespace cybevex.Class
         }
 
         /// <summary>
-        /// For input like "Ana" &lt;sip:1001@host&gt;, nome is taken from after the first quote,
-        /// and numero is the text between "sip:" and "@", here 1001. An input without "sip:" is
-        /// used whole as numero. Null changes nothing.
+        /// For input like "Ana" &lt;sip:1001@host&gt;, nome is the text between the first and the
+        /// last quote, and numero is the text between "sip:" and "@", here 1001. An input without
+        /// "sip:" is used whole as numero. Null changes nothing.
         /// </summary>
         public void formatAddrFrom(string AddrFrom)
         {
-            if (AddrFrom != null && AddrFrom.Contains("\""))
+            if (AddrFrom != null && AddrFrom.IndexOf("\"") < AddrFrom.LastIndexOf("\""))
             {
-                // The second argument of Substring is a length; it is computed as the last quote's
-                // index minus 1.
-                nome = AddrFrom.Substring(AddrFrom.IndexOf("\"") + 1, AddrFrom.LastIndexOf("\"") - 1);
+                // The second argument of Substring is a length: the distance between the quotes.
+                nome = AddrFrom.Substring(AddrFrom.IndexOf("\"") + 1, AddrFrom.LastIndexOf("\"") - AddrFrom.IndexOf("\"") - 1);
             }
 
             if (AddrFrom != null && AddrFrom.Contains("sip:"))
             {
-                // Takes the part before '@' and splits it on ':'. Index 1 is the user part only
-                // when the text begins with "sip:" and has no ':' before it.
-                string[] numeroSeparado = AddrFrom.Split('@')[0].Split(':');
+                // Takes the part from "sip:" up to '@' and splits it on ':'; index 1 is the user
+                // part, whatever the display name before it holds.
+                string[] numeroSeparado = AddrFrom.Substring(AddrFrom.IndexOf("sip:")).Split('@')[0].Split(':');
                 numero = numeroSeparado[1];
             }
             else if (AddrFrom != null)
