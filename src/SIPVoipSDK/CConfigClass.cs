@@ -4,12 +4,12 @@ namespace SIPVoipSDK
     /// COM coclass wrapper for the toolkit's configuration object. Every member is an extern
     /// InternalCall, so the runtime forwards each call to the native object through COM, and the
     /// DispId on each member must match the type library or late-bound callers reach the wrong
-    /// method. ClassInterface value 0 means no class interface is generated, so callers see the
+    /// method. ClassInterfaceType.None means no class interface is generated, so callers see the
     /// object only through the CConfig and IConfig interfaces it implements.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.GuidAttribute("1C80CD16-C949-44AE-91A5-73854630B78A")]
-    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     public class CConfigClass : CConfig, IConfig
     {

@@ -5,10 +5,10 @@ namespace SIPVoipSDK
     /// and the matching UnSubscribe method takes that same id, so keep each id together with its
     /// subscription kind.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.GuidAttribute("B2B9E376-45C6-4623-8CF9-B0FDEDCFC21B")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CSubscriptionsClass : CSubscriptions, ISubscriptions
     {
         /// <summary>
