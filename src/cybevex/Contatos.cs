@@ -21,51 +21,51 @@ namespace cybevex
             // Only the five columns below are shown, whatever the DataTable holds; each
             // DataPropertyName must match a DataTable column name.
             contatosDataGridView.AutoGenerateColumns = false;
-            DataGridViewTextBoxColumn dataGridViewColumn = new DataGridViewTextBoxColumn();
-            dataGridViewColumn.DataPropertyName = "id";
-            dataGridViewColumn.HeaderText = "id";
-            dataGridViewColumn.Name = "id";
-            dataGridViewColumn.ReadOnly = true;
+            DataGridViewTextBoxColumn idColumn = new DataGridViewTextBoxColumn();
+            idColumn.DataPropertyName = "id";
+            idColumn.HeaderText = "id";
+            idColumn.Name = "id";
+            idColumn.ReadOnly = true;
 
-            DataGridViewTextBoxColumn dataGridViewColumn1 = new DataGridViewTextBoxColumn();
-            dataGridViewColumn1.DataPropertyName = "numero";
-            dataGridViewColumn1.HeaderText = "Número";
-            dataGridViewColumn1.Name = "numero";
-            dataGridViewColumn1.ReadOnly = true;
+            DataGridViewTextBoxColumn numeroColumn = new DataGridViewTextBoxColumn();
+            numeroColumn.DataPropertyName = "numero";
+            numeroColumn.HeaderText = "Número";
+            numeroColumn.Name = "numero";
+            numeroColumn.ReadOnly = true;
 
-            DataGridViewTextBoxColumn dataGridViewColumn2 = new DataGridViewTextBoxColumn();
-            dataGridViewColumn2.DataPropertyName = "nome";
-            dataGridViewColumn2.HeaderText = "Nome";
-            dataGridViewColumn2.Name = "nome";
-            dataGridViewColumn2.ReadOnly = true;
+            DataGridViewTextBoxColumn nomeColumn = new DataGridViewTextBoxColumn();
+            nomeColumn.DataPropertyName = "nome";
+            nomeColumn.HeaderText = "Nome";
+            nomeColumn.Name = "nome";
+            nomeColumn.ReadOnly = true;
 
             // Image columns have no DataPropertyName, so every row shows the same fixed icon.
-            DataGridViewImageColumn picColumn = new DataGridViewImageColumn();
-            picColumn.HeaderText = " ";
-            picColumn.Image = Imagens.edit_24px;
-            picColumn.Name = "edit";
+            DataGridViewImageColumn editColumn = new DataGridViewImageColumn();
+            editColumn.HeaderText = " ";
+            editColumn.Image = Imagens.edit_24px;
+            editColumn.Name = "edit";
             // Under the Fill mode set on binding, weights are relative: with id hidden, two text
             // columns at 100 and two icons at 24 give each icon about 24/248 of the width, roughly
             // 64 px of 661.
-            picColumn.FillWeight = 24;
-            picColumn.MinimumWidth = 24;
+            editColumn.FillWeight = 24;
+            editColumn.MinimumWidth = 24;
 
-            DataGridViewImageColumn picColumn2 = new DataGridViewImageColumn();
-            picColumn2.HeaderText = " ";
-            picColumn2.Image = Imagens.trash_24px;
-            picColumn2.Name = "delete";
-            picColumn2.FillWeight = 24;
-            picColumn2.MinimumWidth = 24;
+            DataGridViewImageColumn deleteColumn = new DataGridViewImageColumn();
+            deleteColumn.HeaderText = " ";
+            deleteColumn.Image = Imagens.trash_24px;
+            deleteColumn.Name = "delete";
+            deleteColumn.FillWeight = 24;
+            deleteColumn.MinimumWidth = 24;
             
             
             // AddRange order puts id at index 0; the hover handlers rely on that index.
-            this.contatosDataGridView.Columns.AddRange(new DataGridViewColumn[] { dataGridViewColumn, dataGridViewColumn1, dataGridViewColumn2, picColumn, picColumn2 });
+            this.contatosDataGridView.Columns.AddRange(new DataGridViewColumn[] { idColumn, numeroColumn, nomeColumn, editColumn, deleteColumn });
             // This runs after every DataSource change, from both loading and searching, so Fill
             // and the hidden id are reapplied each time.
             contatosDataGridView.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.ContatosDataGridView_DataBindingComplete);
             // CellContentClick fires only when the icon itself is clicked, not anywhere in the
             // cell.
-            contatosDataGridView.CellContentClick += new DataGridViewCellEventHandler(this.ContatosDataGridView_CellClick);
+            contatosDataGridView.CellContentClick += new DataGridViewCellEventHandler(this.ContatosDataGridView_CellContentClick);
 
             contatosDataGridView.CellDoubleClick += new DataGridViewCellEventHandler(this.ContatosDataGridView_CellDoubleClick);
             contatosDataGridView.CellFormatting += ContatosDataGridView_CellFormatting;
@@ -87,9 +87,7 @@ namespace cybevex
         {
             try
             {
-                DataTable dt = new DataTable();
-                dt = BancoDeDados.GetContatos();
-                contatosDataGridView.DataSource = dt;
+                contatosDataGridView.DataSource = BancoDeDados.GetContatos();
             }
             catch (Exception ex)
             {
@@ -136,7 +134,7 @@ namespace cybevex
             }
         }
 
-        private void ContatosDataGridView_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void ContatosDataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // Header clicks arrive with row -1 and have no data to act on.
             if (e.RowIndex < 0 )
@@ -198,11 +196,9 @@ namespace cybevex
         {
             try
             {
-                DataTable dt = new DataTable();
                 // This runs on every key release, including arrows and modifiers, each time
                 // querying storage and rebinding.
-                dt = BancoDeDados.BuscaContatos(tfSearch.Text);
-                contatosDataGridView.DataSource = dt;
+                contatosDataGridView.DataSource = BancoDeDados.BuscaContatos(tfSearch.Text);
             }
             catch (Exception ex)
             {

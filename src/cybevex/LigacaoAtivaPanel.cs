@@ -100,16 +100,16 @@ namespace cybevex {
                 tc.ShowDialog(this);
                 tc.Dispose();
             } else {
-                TransferForm tc = new TransferForm(phone, ligacao.lineid);
-                tc.ShowDialog(this);
-                tc.Dispose();
+                TransferForm tf = new TransferForm(phone, ligacao.lineid);
+                tf.ShowDialog(this);
+                tf.Dispose();
             }
         }
 
         private void btTeclado_Click(object sender, EventArgs e) {
-            TecladoForm tc = new TecladoForm(phone);
-            tc.ShowDialog(this);
-            tc.Dispose();
+            TecladoForm teclado = new TecladoForm(phone);
+            teclado.ShowDialog(this);
+            teclado.Dispose();
         }
 
         private void btConf_Click(object sender, EventArgs e) {

@@ -46,7 +46,7 @@ namespace cybevex
                     // must hold the call.
                     b.Tag = l;
                     b.Size = new Size(200, 28);
-                    b.Click += Lmp_Click;
+                    b.Click += BtnAtiva_Click;
                     this.tbLigacoesAtivas.Controls.Add(b);
                     // Adds one row per button so each call gets its own row.
                     tbLigacoesAtivas.RowCount = tbLigacoesAtivas.RowCount + 1;
@@ -54,7 +54,7 @@ namespace cybevex
             }
         }
 
-        private void Lmp_Click(object sender, EventArgs e)
+        private void BtnAtiva_Click(object sender, EventArgs e)
         {
             Button b = (Button)sender;
             Ligacao l = (Ligacao)b.Tag;
