@@ -124,7 +124,7 @@ namespace cybevex {
                 // When the value does not parse, sentidoInt stays 0, so every value other than "1"
                 // is shown as "Sainte".
                 Int32.TryParse((string)e.Value, out sentidoInt);
-                e.Value = sentidoInt == 1 ? "Entrante" : "Sainte";
+                e.Value = sentidoInt == Ligacao.SENTIDO_ENTRANTE ? "Entrante" : "Sainte";
             }
 
             if (e.ColumnIndex == this.dgvLigacoes.Columns["status"].Index) {
@@ -171,9 +171,7 @@ namespace cybevex {
 
         public void Historico_Load(object sender, EventArgs e) {
             try {
-                DataTable ligacoes = new DataTable();
-                ligacoes = BancoDeDados.GetLigacoes();
-                this.dgvLigacoes.DataSource = ligacoes;
+                this.dgvLigacoes.DataSource = BancoDeDados.GetLigacoes();
             } catch (Exception err) {
                 Console.WriteLine("Falha ao carregar contatos, ERRO: {0}", err.Message);
             }
@@ -181,10 +179,8 @@ namespace cybevex {
 
         private void tfPesquisa_KeyUp(object sender, KeyEventArgs e) {
             try {
-                DataTable ligacoes = new DataTable();
                 // Every key release queries the database again and replaces the DataSource.
-                ligacoes = BancoDeDados.BuscaLigacoes(tfPesquisa.Text);
-                this.dgvLigacoes.DataSource = ligacoes;
+                this.dgvLigacoes.DataSource = BancoDeDados.BuscaLigacoes(tfPesquisa.Text);
             } catch (Exception err) {
                 Console.WriteLine("Falha ao buscar registros, ERRO: {0}", err.Message);
             }
